@@ -13,8 +13,6 @@ using Regent.Generic;
 using Regent.Windows;
 using Regent;
 using Torvoza.Core;
-using Torvoza.Eip.LanguageManager;
-using Torvoza.Eip.BusinessCommon;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 

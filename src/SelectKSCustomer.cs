@@ -3,13 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Regent.Data;
 using System.Data.SqlClient;
 using Torvoza.Eip;
 using Regent;
 using Regent.Generic;
 using Regent.Windows;
-using Torvoza.Eip.LanguageManager;
 
 using Torvoza.Common;
 using Torvoza.Core;
