@@ -39,97 +39,97 @@ namespace Torvoza.Kingshop.RPromoEx
             // 
             // labelRegent1
             // 
+            this.labelRegent1.AutoSize = true;
             this.labelRegent1.Location = new System.Drawing.Point(0, 3);
             this.labelRegent1.Name = "labelRegent1";
-            this.labelRegent1.Size = new System.Drawing.Size(60, 14);
             this.labelRegent1.TabIndex = 0;
             this.labelRegent1.Text = "制单人:";
             // 
             // lblOperator
             // 
+            this.lblOperator.AutoSize = true;
             this.lblOperator.Location = new System.Drawing.Point(64, 3);
             this.lblOperator.Name = "lblOperator";
-            this.lblOperator.Size = new System.Drawing.Size(110, 14);
             this.lblOperator.TabIndex = 1;
             this.lblOperator.Text = "";
             // 
             // labelRegent2
             // 
+            this.labelRegent2.AutoSize = true;
             this.labelRegent2.Location = new System.Drawing.Point(178, 3);
             this.labelRegent2.Name = "labelRegent2";
-            this.labelRegent2.Size = new System.Drawing.Size(60, 14);
             this.labelRegent2.TabIndex = 2;
             this.labelRegent2.Text = "制单日期:";
             // 
             // lblInput_Date
             // 
+            this.lblInput_Date.AutoSize = true;
             this.lblInput_Date.Location = new System.Drawing.Point(242, 3);
             this.lblInput_Date.Name = "lblInput_Date";
-            this.lblInput_Date.Size = new System.Drawing.Size(110, 14);
             this.lblInput_Date.TabIndex = 3;
             this.lblInput_Date.Text = "";
             // 
             // labelRegent3
             // 
+            this.labelRegent3.AutoSize = true;
             this.labelRegent3.Location = new System.Drawing.Point(356, 3);
             this.labelRegent3.Name = "labelRegent3";
-            this.labelRegent3.Size = new System.Drawing.Size(60, 14);
             this.labelRegent3.TabIndex = 4;
             this.labelRegent3.Text = "修改人:";
             // 
             // lblModifyOperator
             // 
+            this.lblModifyOperator.AutoSize = true;
             this.lblModifyOperator.Location = new System.Drawing.Point(420, 3);
             this.lblModifyOperator.Name = "lblModifyOperator";
-            this.lblModifyOperator.Size = new System.Drawing.Size(110, 14);
             this.lblModifyOperator.TabIndex = 5;
             this.lblModifyOperator.Text = "";
             // 
             // labelRegent4
             // 
+            this.labelRegent4.AutoSize = true;
             this.labelRegent4.Location = new System.Drawing.Point(534, 3);
             this.labelRegent4.Name = "labelRegent4";
-            this.labelRegent4.Size = new System.Drawing.Size(60, 14);
             this.labelRegent4.TabIndex = 6;
             this.labelRegent4.Text = "修改日期:";
             // 
             // lblModifyDate
             // 
+            this.lblModifyDate.AutoSize = true;
             this.lblModifyDate.Location = new System.Drawing.Point(598, 3);
             this.lblModifyDate.Name = "lblModifyDate";
-            this.lblModifyDate.Size = new System.Drawing.Size(110, 14);
             this.lblModifyDate.TabIndex = 7;
             this.lblModifyDate.Text = "";
             // 
             // labelRegent5
             // 
+            this.labelRegent5.AutoSize = true;
             this.labelRegent5.Location = new System.Drawing.Point(712, 3);
             this.labelRegent5.Name = "labelRegent5";
-            this.labelRegent5.Size = new System.Drawing.Size(60, 14);
             this.labelRegent5.TabIndex = 8;
             this.labelRegent5.Text = "审核人:";
             // 
             // lplPostUser
             // 
+            this.lplPostUser.AutoSize = true;
             this.lplPostUser.Location = new System.Drawing.Point(776, 3);
             this.lplPostUser.Name = "lplPostUser";
-            this.lplPostUser.Size = new System.Drawing.Size(110, 14);
             this.lplPostUser.TabIndex = 9;
             this.lplPostUser.Text = "";
             // 
             // labelRegent6
             // 
+            this.labelRegent6.AutoSize = true;
             this.labelRegent6.Location = new System.Drawing.Point(890, 3);
             this.labelRegent6.Name = "labelRegent6";
-            this.labelRegent6.Size = new System.Drawing.Size(60, 14);
             this.labelRegent6.TabIndex = 10;
             this.labelRegent6.Text = "审核日期:";
             // 
             // lblPostedDate
             // 
+            this.lblPostedDate.AutoSize = true;
             this.lblPostedDate.Location = new System.Drawing.Point(954, 3);
             this.lblPostedDate.Name = "lblPostedDate";
-            this.lblPostedDate.Size = new System.Drawing.Size(110, 14);
             this.lblPostedDate.TabIndex = 11;
             this.lblPostedDate.Text = "";
             // 

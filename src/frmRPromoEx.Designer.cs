@@ -230,7 +230,7 @@ namespace Torvoza.Kingshop.RPromoEx
             // 
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this.tabControlRegent1, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.tabControlRegent1, 0, 4);
             this.tableLayoutPanel1.Controls.Add(this.gbxOptions, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.groupBoxRegent1, 0, 1);

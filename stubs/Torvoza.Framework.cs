@@ -128,7 +128,10 @@ namespace Torvoza.Controls
                 _items[item].Enabled = !editing;
             _items[ToolbarItems.Save].Enabled = editing;
             _items[ToolbarItems.Cancel].Enabled = editing;
+            if (StatusItem != null) StatusItem.Caption = StatusText(status);
         }
+
+        internal static string StatusText(EditStatus status) { return status == EditStatus.New ? "新增" : status == EditStatus.modify ? "修改" : "浏览"; }
 
         private BarItem Create(ToolbarItems item)
         {
@@ -255,13 +258,14 @@ namespace Torvoza.Eip
             manager.OperatorItem = new BarStaticItem();
             status.InsertItem(0, manager.StatusItem);
             status.InsertItem(1, manager.OperatorItem);
+            manager.StatusItem.Caption = ToolbarManager.StatusText(EditStatus.NULL);
         }
 
         /// <summary>The status bar shows the edit status and the bill's operator and dates.</summary>
         public static void BillShowOperatInfo(ToolbarManager manager, DataTable header, EditStatus status)
         {
             if (manager.StatusItem == null) return;
-            manager.StatusItem.Caption = status == EditStatus.New ? "新增" : status == EditStatus.modify ? "修改" : "浏览";
+            manager.StatusItem.Caption = ToolbarManager.StatusText(status);
             if (header == null || header.Rows.Count == 0) { manager.OperatorItem.Caption = ""; return; }
             DataRow row = header.Rows[0];
             Func<string, string> date = column => row[column] is DateTime ? ((DateTime)row[column]).ToShortDateString() : "";

@@ -48,13 +48,18 @@ namespace Tests
 
         private void Tick(object sender, EventArgs e)
         {
+            if (Environment.GetEnvironmentVariable("UI_TRACE") != null) Console.Error.WriteLine("tick: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "[M]" : "") + (f.Visible ? "[V]" : ""))));
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !_seen.Contains(f));
             if (dialog == null) { _since = DateTime.MaxValue; return; }
             if (_answers.Count > 0)
             {
                 _seen.Add(dialog);
                 Action<Form> answer = _answers.Dequeue();
-                dialog.BeginInvoke(new Action(() => answer(dialog)));
+                dialog.BeginInvoke(new Action(() =>
+                {
+                    try { answer(dialog); }
+                    catch (Exception ex) { _unexpected.Add(dialog.Text + ": " + ex.Message); dialog.DialogResult = DialogResult.Cancel; }
+                }));
             }
             else if (_since == DateTime.MaxValue) _since = DateTime.Now;
             else if (DateTime.Now - _since > TimeSpan.FromSeconds(3))
