@@ -37,8 +37,15 @@ namespace Torvoza.Kingshop.RPromoEx
         {
             // No selection (-1) reads as mode 0, by quantity.
             get { return this.cmbPromoType.SelectedIndex < 0 ? 0 : this.cmbPromoType.SelectedIndex; }
-            // Negative values select mode 0.
-            set { this.cmbPromoType.SelectedIndex = value < 0 ? 0 : value; }
+            // Negative values select mode 0. Setting the stored type is not the user's switch, so the
+            // thresholds keep their values and only the caption follows.
+            set
+            {
+                this.cmbPromoType.TextChanged -= this.cmbPromoType_TextChanged;
+                this.cmbPromoType.SelectedIndex = value < 0 ? 0 : value;
+                this.cmbPromoType.TextChanged += this.cmbPromoType_TextChanged;
+                if (this.gvDetail.DataSource != null) this.gvDetail.Columns["ValueA"].Caption = this.PromoType == 0 ? "数量" : "金额";
+            }
         }
 
         public DataTable DataSource

@@ -155,7 +155,10 @@ namespace Tests
             {
                 Assert.Equal(1, Bill.Find(ui).RowCount);
                 Assert.True(ui.Field<CheckEdit>("chkOverlayAll").Checked);
-                Assert.Equal(1, ui.Field<PromoGoodsCondition>("promoGoodsCondition1").PromoType);
+                PromoGoodsCondition conditions = ui.Field<PromoGoodsCondition>("promoGoodsCondition1");
+                Assert.Equal(1, conditions.PromoType);
+                Assert.Equal("金额", conditions.gvDetail.Columns["ValueA"].Caption);
+                Assert.Equal(100m, conditions.gvDetail.GetRowCellValue(0, "ValueA"));
                 PromoGoodsGift gifts = ui.Field<PromoGoodsGift>("promoGoodsGift1");
                 Assert.Equal(1, gifts.cLoopCalculation);
                 Assert.Equal(1, gifts.GiftType);
