@@ -23,6 +23,29 @@ namespace Tests
             Ui.Click(dialog, "确定(&O)");
         }
 
+        /// <summary>In the goods dialog, checks values of each type given (its place in the type list, then the values) and clicks OK.</summary>
+        public static void PickGoods(Form dialog, params object[] typesAndValues)
+        {
+            ListBox types = Ui.All(dialog).OfType<ListBox>().First();
+            GridView view = (GridView)Ui.All(dialog).OfType<GridControl>().First().MainView;
+            for (int t = 0; t < typesAndValues.Length; t += 2)
+            {
+                types.SelectedIndex = (int)typesAndValues[t];
+                string[] values = (string[])typesAndValues[t + 1];
+                for (int i = 0; i < view.RowCount; i++)
+                    if (values.Contains(view.GetRowCellValue(i, view.Columns[1].FieldName).ToString())) Type(view, i, "Sel", true);
+            }
+            Ui.Click(dialog, "确定(&O)");
+        }
+
+        /// <summary>Double-clicks the grid of the view.</summary>
+        public static void DoubleClick(GridView view)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view.GridControl.Grid, new object[] { System.EventArgs.Empty });
+            Application.DoEvents();
+        }
+
         /// <summary>Edits a cell of the grid as a person would, by typing into it.</summary>
         public static void Type(GridView view, int row, string field, object value)
         {
