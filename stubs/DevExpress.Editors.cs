@@ -137,16 +137,22 @@ namespace DevExpress.XtraEditors
         public TextEdit()
         {
             Properties = new RepositoryItem(this);
-            DataBindings.CollectionChanged += (s, e) =>
-            {
-                Binding b = e.Element as Binding;
-                if (b != null) b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            };
+            TextEdit.WriteOnChange(this);
         }
         public RepositoryItem Properties { get; }
         public bool EnterMoveNextControl { get; set; }
         public object MenuManager { get; set; }
         public event EventHandler EditValueChanged;
+
+        /// <summary>A binding added to the editor writes the bound row as soon as the value changes.</summary>
+        internal static void WriteOnChange(Control editor)
+        {
+            editor.DataBindings.CollectionChanged += (s, e) =>
+            {
+                Binding b = e.Element as Binding;
+                if (b != null) b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+            };
+        }
 
         [Bindable(true)]
         public object EditValue
@@ -197,11 +203,7 @@ namespace DevExpress.XtraEditors
             Properties = new RepositoryItem(this);
             Format = DateTimePickerFormat.Custom;
             CustomFormat = " ";
-            DataBindings.CollectionChanged += (s, e) =>
-            {
-                Binding b = e.Element as Binding;
-                if (b != null) b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            };
+            TextEdit.WriteOnChange(this);
         }
         public RepositoryItem Properties { get; }
         public bool EnterMoveNextControl { get; set; }
@@ -251,11 +253,7 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             Properties = new RepositoryItem(this);
-            DataBindings.CollectionChanged += (s, e) =>
-            {
-                Binding b = e.Element as Binding;
-                if (b != null) b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-            };
+            TextEdit.WriteOnChange(this);
         }
         public RepositoryItem Properties { get; }
         public object MenuManager { get; set; }

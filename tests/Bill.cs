@@ -16,8 +16,7 @@ namespace Tests
         /// <summary>Checks the rows whose key column holds one of the values and clicks OK.</summary>
         public static void Pick(Form dialog, string key, params string[] values)
         {
-            GridControl grid = Ui.All(dialog).OfType<GridControl>().First();
-            GridView view = (GridView)grid.MainView;
+            GridView view = Ui.View(dialog);
             for (int i = 0; i < view.RowCount; i++)
                 if (values.Contains(view.GetRowCellValue(i, key).ToString())) Type(view, i, "Sel", true);
             Ui.Click(dialog, "确定(&O)");
@@ -27,7 +26,7 @@ namespace Tests
         public static void PickGoods(Form dialog, params object[] typesAndValues)
         {
             ListBox types = Ui.All(dialog).OfType<ListBox>().First();
-            GridView view = (GridView)Ui.All(dialog).OfType<GridControl>().First().MainView;
+            GridView view = Ui.View(dialog);
             for (int t = 0; t < typesAndValues.Length; t += 2)
             {
                 types.SelectedIndex = (int)typesAndValues[t];

@@ -57,7 +57,7 @@ namespace Tests
                 object prefilled = null;
                 ui.Then(d =>
                 {
-                    GridView list = (GridView)Ui.All(d).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+                    GridView list = Ui.View(d);
                     prefilled = list.GetRowCellValue(0, "Sel");
                     Bill.PickGoods(d, 0, new[] { "B02" });
                 });
@@ -112,7 +112,7 @@ namespace Tests
                 Bill.AddCondition(ui, 1);
 
                 string[] shown = new string[3];
-                ui.Then(d => { shown[0] = d.GetType().Name + " " + d.Text + " " + ((GridView)Ui.All(d).OfType<DevExpress.XtraGrid.GridControl>().First().MainView).RowCount; d.Close(); })
+                ui.Then(d => { shown[0] = d.GetType().Name + " " + d.Text + " " + Ui.View(d).RowCount; d.Close(); })
                   .Then(d => { shown[1] = d.GetType().Name + " " + d.Text; d.Close(); })
                   .Then(d => { shown[2] = d.GetType().Name; Ui.Click(d, "取消(&C)"); });
                 for (int row = 0; row < 3; row++)

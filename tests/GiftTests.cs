@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void QuantityEditsReachEveryRowOfTheGift()
+        public void GoodsGiftQuantitiesReachEveryRowAndDoubleClickShowsItsGoods()
         {
             using (Ui ui = new Ui())
             {
@@ -98,21 +98,10 @@ namespace Tests
                 Bill.Type(gifts.gvDetail, 0, "RPromoTotal", 4m);
                 Assert.Equal(new object[] { 3m, 3m }, Column(gifts.DataSource, "", "RPromoQuantity"));
                 Assert.Equal(new object[] { 4m, 4m }, Column(gifts.DataSource, "", "RPromoTotal"));
-            }
-        }
 
-        [Fact]
-        public void DoubleClickShowsTheGoodsOfAGift()
-        {
-            using (Ui ui = new Ui())
-            {
-                ui.Press(ToolbarItems.New);
-                Bill.AddCondition(ui, 1);
-                PromoGoodsGift gifts = ui.Field<PromoGoodsGift>("promoGoodsGift1");
-                ui.Then(d => Bill.PickGoods(d, 13, new[] { "G1001", "G1002" }));
-                Bill.Click(gifts, "btnGoodsNo");
                 string shown = null;
-                ui.Then(d => { shown = d.Text + " " + ((GridView)Ui.All(d).OfType<DevExpress.XtraGrid.GridControl>().First().MainView).RowCount; d.Close(); });
+                ui.Then(d => { shown = d.Text + " " + Ui.View(d).RowCount; d.Close(); });
+                gifts.gvDetail.FocusedColumn = gifts.gvDetail.Columns["Value"];
                 Bill.DoubleClick(gifts.gvDetail);
                 Assert.Equal("货品 2", shown);
             }

@@ -21,7 +21,7 @@ namespace Tests
                 object[] offered = null;
                 ui.Then(d =>
                 {
-                    GridView list = (GridView)Ui.All(d).OfType<GridControl>().First().MainView;
+                    GridView list = Ui.View(d);
                     offered = Enumerable.Range(0, list.RowCount).Select(i => list.GetRowCellValue(i, "OverlapRPromoID")).ToArray();
                     Bill.Pick(d, "OverlapRPromoID", "RP000002");
                 });

@@ -48,7 +48,6 @@ namespace Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            if (Environment.GetEnvironmentVariable("UI_TRACE") != null) Console.Error.WriteLine("tick: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Modal ? "[M]" : "") + (f.Visible ? "[V]" : ""))));
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !_seen.Contains(f));
             if (dialog == null) { _since = DateTime.MaxValue; return; }
             if (_answers.Count > 0)
@@ -84,6 +83,12 @@ namespace Tests
                 yield return c;
                 foreach (Control child in All(c)) yield return child;
             }
+        }
+
+        /// <summary>The grid view of a dialog.</summary>
+        public static DevExpress.XtraGrid.Views.Grid.GridView View(Control dialog)
+        {
+            return (DevExpress.XtraGrid.Views.Grid.GridView)All(dialog).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
         }
 
         public static T Get<T>(object owner, string field)
