@@ -105,7 +105,6 @@ namespace DevExpress.XtraBars
     {
         public bool AllowQuickCustomization { get; set; }
         public bool DrawDragBorder { get; set; }
-        public bool UseWholeRow { get; set; }
     }
 
     public class Bar
