@@ -15,7 +15,7 @@ namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum DefaultBoolean { True, False, Default }
-    public class KeyShortcut { public KeyShortcut(Keys key) { Key = key; } public Keys Key { get; } }
+    public class KeyShortcut { public KeyShortcut(Keys key) { } }
     public class TextOptions { public HorzAlignment HAlignment { get; set; } }
     public class AppearanceOptions { public bool UseBorderColor { get; set; } public bool UseFont { get; set; } public bool UseForeColor { get; set; } public bool UseTextOptions { get; set; } }
     public class AppearanceObject
@@ -43,21 +43,16 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
             string toolTip, object tag, object superTip, bool enableImageTransparency) : this(kind)
         {
-            Caption = caption;
             Enabled = enabled;
             Visible = visible;
-            Shortcut = shortcut;
         }
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public KeyShortcut Shortcut { get; set; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>

@@ -362,7 +362,6 @@ namespace DevExpress.XtraGrid.Columns
         internal GridColumnCollection(GridView view) { _view = view; }
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName);
         public GridColumn this[int index] => _view.Order[index];
-        public int Count => _view.Order.Count;
         public GridColumn ColumnByFieldName(string fieldName) { return _view.Order.FirstOrDefault(c => c.FieldName == fieldName); }
         internal GridColumn FirstVisible => _view.Order.FirstOrDefault(c => c.Visible);
         public IEnumerator<GridColumn> GetEnumerator() { return _view.Order.ToList().GetEnumerator(); }
