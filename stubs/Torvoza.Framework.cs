@@ -19,6 +19,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using Torvoza.Controls;
+using Torvoza.Core;
 using Torvoza.Kingshop.Agent;
 
 namespace Torvoza.Controls
@@ -91,6 +92,7 @@ namespace Torvoza.Controls
         private readonly List<ToolbarItems> _order = new List<ToolbarItems>();
         internal readonly Bar StatusBar;
         internal BarStaticItem StatusItem, OperatorItem;
+        internal bool BillShown, BillPosted;
 
         public ToolbarManager(Bar bar, ImageList images, Bar status)
         {
@@ -120,12 +122,14 @@ namespace Torvoza.Controls
 
         public BarItem GetBarItem(ToolbarItems item) { return _items[item]; }
 
-        /// <summary>Browsing allows New, Modify, Delete and Post; editing allows Save and Cancel.</summary>
+        /// <summary>Browsing allows New, and Modify, Delete and Post while an unapproved bill is shown;
+        /// editing allows Save and Cancel.</summary>
         public void SetBarItemStatus(EditStatus status)
         {
             bool editing = status != EditStatus.NULL;
-            foreach (ToolbarItems item in new[] { ToolbarItems.New, ToolbarItems.Modify, ToolbarItems.Delete, ToolbarItems.Post })
-                _items[item].Enabled = !editing;
+            _items[ToolbarItems.New].Enabled = !editing;
+            foreach (ToolbarItems item in new[] { ToolbarItems.Modify, ToolbarItems.Delete, ToolbarItems.Post })
+                _items[item].Enabled = !editing && BillShown && !BillPosted;
             _items[ToolbarItems.Save].Enabled = editing;
             _items[ToolbarItems.Cancel].Enabled = editing;
             if (StatusItem != null) StatusItem.Caption = StatusText(status);
@@ -261,9 +265,13 @@ namespace Torvoza.Eip
             manager.StatusItem.Caption = ToolbarManager.StatusText(EditStatus.NULL);
         }
 
-        /// <summary>The status bar shows the edit status and the bill's operator and dates.</summary>
+        /// <summary>The toolbar follows the shown bill, and the status bar shows the edit status and the
+        /// bill's operator and dates.</summary>
         public static void BillShowOperatInfo(ToolbarManager manager, DataTable header, EditStatus status)
         {
+            manager.BillShown = header != null && header.Rows.Count > 0;
+            manager.BillPosted = manager.BillShown && header.Rows[0]["Posted"].ConvertToBool();
+            if (status == EditStatus.NULL) manager.SetBarItemStatus(status);
             if (manager.StatusItem == null) return;
             manager.StatusItem.Caption = ToolbarManager.StatusText(status);
             if (header == null || header.Rows.Count == 0) { manager.OperatorItem.Caption = ""; return; }

@@ -110,6 +110,23 @@ namespace Tests
                 Assert.Equal(1, list.RowCount);
                 Assert.NotEqual(id, list.GetRowCellValue(0, "RPromoID"));
                 Assert.Equal(1, Bill.Find(ui).RowCount);
+                ui.Answer("是(&Y)").Press(ToolbarItems.Delete);
+                Assert.False(ui.Item(ToolbarItems.Modify).Enabled);
+            }
+        }
+
+        [Fact]
+        public void ToolbarOffersModifyDeleteAndPostOnlyForAnOpenUnapprovedBill()
+        {
+            using (Ui ui = new Ui())
+            {
+                Bill.Save(ui, "春季满减");
+                Bill.Find(ui);
+                ToolbarItems[] billItems = { ToolbarItems.Modify, ToolbarItems.Delete, ToolbarItems.Post };
+                Assert.All(billItems, item => Assert.True(ui.Item(item).Enabled, item.ToString()));
+                ui.Answer("是(&Y)").Press(ToolbarItems.Post);
+                Assert.All(billItems, item => Assert.False(ui.Item(item).Enabled, item.ToString()));
+                Assert.True(ui.Item(ToolbarItems.Disabled).Enabled);
             }
         }
 

@@ -22,9 +22,8 @@ namespace Tests
                 Assert.Equal(2, tabs.TabPages.Count);
                 Assert.Contains(Ui.All(ui.Form), c => c is Button && c.Text == "查找(&F)");
                 Assert.Equal(new[] { "&1.促销渠道", "&2.促销方式", "&3.叠加" }, ui.Field<TabControlRegent>("tabControlRegent1").TabPages.Cast<TabPage>().Select(p => p.Text));
-                foreach (ToolbarItems on in new[] { ToolbarItems.New, ToolbarItems.Modify, ToolbarItems.Delete, ToolbarItems.Post })
-                    Assert.True(ui.Item(on).Enabled, on.ToString());
-                foreach (ToolbarItems off in new[] { ToolbarItems.Save, ToolbarItems.Cancel, ToolbarItems.Disabled })
+                Assert.True(ui.Item(ToolbarItems.New).Enabled);
+                foreach (ToolbarItems off in new[] { ToolbarItems.Modify, ToolbarItems.Delete, ToolbarItems.Post, ToolbarItems.Save, ToolbarItems.Cancel, ToolbarItems.Disabled })
                     Assert.False(ui.Item(off).Enabled, off.ToString());
                 Assert.Equal("取消", ui.Item(ToolbarItems.Disabled).Caption);
                 Assert.Equal(BarItemVisibility.Never, ui.Item(ToolbarItems.Print).Visibility);
