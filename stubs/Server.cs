@@ -214,11 +214,13 @@ namespace Torvoza.Kingshop.Agent
             Server.Save();
         }
 
-        /// <summary>Deletes the bill with its details.</summary>
+        /// <summary>Deletes the bill with its details and the other bills' overlap rows that name it.</summary>
         public static void Delete(string id, string userId)
         {
             foreach (string name in new[] { Server.Header }.Concat(Server.Details))
                 foreach (DataRow row in Server.Rows(name, id).ToList()) Server.Data.Tables[name].Rows.Remove(row);
+            DataTable overlap = Server.Data.Tables["KS2_RPromoExOverlap"];
+            foreach (DataRow row in overlap.Select().Where(r => r["OverlapRPromoID"].ConvertToString() == id).ToList()) overlap.Rows.Remove(row);
             Server.Save();
         }
     }

@@ -142,7 +142,6 @@ namespace Tests
                 PromoGoodsGift gifts = Bill.AddGift(ui, "6901001000017", 1, 2);
                 Bill.AddGift(ui, "6901003000015", 2, 4);
                 ui.Press(ToolbarItems.Save);
-                DataTable savedConditions = conditions.DataSource.Copy(), savedGifts = gifts.DataSource.Copy();
 
                 Bill.Find(ui);
                 Assert.Equal(2, Ui.Get<GridView>(ui.Field<PromoCustomerCondition>("promoCustomerCondition1"), "gvCustomer").RowCount);

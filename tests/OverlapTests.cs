@@ -39,5 +39,27 @@ namespace Tests
                 Assert.False(overlap.Columns["RPromoID"].Visible);
             }
         }
+
+        [Fact]
+        public void DeletedBillLeavesNoOverlapRowInTheBillsThatStackWithIt()
+        {
+            using (Ui ui = new Ui())
+            {
+                Bill.Save(ui, "春季满减");
+                Bill.Save(ui, "秋季满赠");
+                ui.Press(ToolbarItems.Modify);
+                Bill.Tab(ui, 2);
+                ui.Then(d => Bill.Pick(d, "OverlapRPromoID", "RP000001"));
+                Ui.Click(ui.Form, "叠加");
+                ui.Press(ToolbarItems.Save);
+
+                Bill.Find(ui);
+                ui.Answer("是(&Y)").Press(ToolbarItems.Delete);
+                GridView bills = Bill.Find(ui);
+                Assert.Equal("RP000002", bills.GetFocusedRowCellValue("RPromoID"));
+                Assert.Equal(0, ui.Field<GridView>("gvRepeat").RowCount);
+                Assert.Equal(false, bills.GetRowCellValue(0, "ISOverlap"));
+            }
+        }
     }
 }
