@@ -6,6 +6,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -199,10 +200,21 @@ namespace DevExpress.XtraEditors
             Format = DateTimePickerFormat.Custom;
             CustomFormat = " ";
             TextEdit.WriteOnChange(this);
+            // Mono's picker raises no CloseUp: a day chosen in its calendar is taken when the calendar
+            // reports it, so that the day already in Value (today in an empty field) counts too.
+            MonthCalendar calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(this) as MonthCalendar;
+            if (calendar != null) calendar.DateSelected += (s, e) => EditValue = Value;
         }
         public RepositoryItem Properties { get; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
+
+        /// <summary>Delete, Ctrl+Delete and Ctrl+0 clear the date.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete || (e.Control && e.KeyCode == Keys.D0)) EditValue = null;
+            else base.OnKeyDown(e);
+        }
 
         [Bindable(true)]
         public object EditValue
@@ -222,6 +234,7 @@ namespace DevExpress.XtraEditors
                 {
                     CustomFormat = " ";
                 }
+                Invalidate(); // Mono does not repaint the picker for a new CustomFormat
                 _setting = false;
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -305,8 +318,10 @@ namespace DevExpress.XtraEditors
     public class PanelControl : Panel, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class GroupControl : GroupBox, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 
+    /// <summary>Panel1 keeps its width when the control is resized, as in DevExpress.</summary>
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
+        public SplitContainerControl() { FixedPanel = FixedPanel.Panel1; }
         public int SplitterPosition
         {
             get { return SplitterDistance; }

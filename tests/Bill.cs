@@ -45,6 +45,13 @@ namespace Tests
             Application.DoEvents();
         }
 
+        /// <summary>Presses a key in the editor.</summary>
+        public static void Key(Control editor, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(editor, new object[] { new KeyEventArgs(key) });
+        }
+
         /// <summary>Edits a cell of the grid as a person would, by typing into it.</summary>
         public static void Type(GridView view, int row, string field, object value)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Regent.Windows;
@@ -61,12 +62,19 @@ namespace Tests
                 Assert.Equal("管理员", list.GetRowCellValue(0, "OperatorName"));
                 Assert.Equal("春季满减", Text(ui, "txtDescription"));
 
+                RPromoExFilter filter = ui.Field<RPromoExFilter>("rPromoExFilter1");
+                DateEditRegent begin = Ui.Get<DateEditRegent>(filter, "deBeginDate");
+                begin.DateTime = DateTime.Today.AddDays(1);
+                Assert.Equal(0, Bill.Find(ui).RowCount);
+                Bill.Key(begin, Keys.Delete);
+                Assert.Equal(2, Bill.Find(ui).RowCount);
+
                 list.FocusedRowHandle = 1;
                 Assert.Equal("RP000002", Text(ui, "txtRPromoID"));
                 Assert.Equal("秋季满赠", Text(ui, "txtDescription"));
                 Assert.Equal(1, ui.Field<PromoGoodsCondition>("promoGoodsCondition1").gvDetail.RowCount);
 
-                Ui.Get<TextBoxRegent>(ui.Field<RPromoExFilter>("rPromoExFilter1"), "txtDescription").Text = "秋季";
+                Ui.Get<TextBoxRegent>(filter, "txtDescription").Text = "秋季";
                 list = Bill.Find(ui);
                 Assert.Equal(1, list.RowCount);
                 Assert.Equal("RP000002", list.GetRowCellValue(0, "RPromoID"));
