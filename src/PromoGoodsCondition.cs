@@ -70,7 +70,7 @@ namespace Torvoza.Kingshop.RPromoEx
                     this.gvDetail.Columns["GroupID"].Visible = false;
                     this.gvDetail.Columns["FieldName"].Visible = false;
 
-                    if (this.cmbPromoType.SelectedIndex == 0)
+                    if (this.PromoType == 0)
                     {
                         this.gvDetail.Columns["ValueA"].Caption = "数量";
                     }
@@ -494,7 +494,7 @@ namespace Torvoza.Kingshop.RPromoEx
             {
                 this._DataSource.Rows.Remove(dr);
             }
-            this.rowDelete(groupID);
+            if (this.rowDelete != null) this.rowDelete(groupID);
 
             this.ShowData();
             // Tells the host which group is now focused, whether or not the rebuild raised

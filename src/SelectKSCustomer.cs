@@ -100,6 +100,7 @@ namespace Torvoza.Kingshop.RPromoEx
                 // this editor holds.
                 bteKSCustomer.Tag = dt.Copy();
             }
+            f.Dispose();
         }
 
         #endregion
@@ -163,9 +164,8 @@ namespace Torvoza.Kingshop.RPromoEx
             if (_ReturnValue.Tables.Contains("KSCustomer"))
             {
                 DataTable dt = _ReturnValue.Tables["KSCustomer"];
-                // The shown text joins IDs with "','", while the picker joins them with a plain
-                // comma, so reopening a saved result shows a different separator.
-                string str= Utility.StringConnecter(dt, "KSCustomer_ID", ",").Replace(",", "','");
+                // The shown text joins IDs with a plain comma, as the picker does.
+                string str= Utility.StringConnecter(dt, "KSCustomer_ID", ",");
                 if (!string.IsNullOrEmpty(str))
                 {
                     bteKSCustomer.Text =str;

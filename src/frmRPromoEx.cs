@@ -152,7 +152,7 @@ namespace Torvoza.Kingshop.RPromoEx
 
         private void ToolbarOther1_Click(object sender, ItemClickEventArgs e)
         {
-            if (XtraMessageBox.Show(LanguageManager.GetLanguage("", "PleaseConfirmIsPosted", "是否确认取消？"), LanguageManager.GetLanguage("Common", "Message"),
+            if (XtraMessageBox.Show(LanguageManager.GetLanguage("", "PleaseConfirmIsCanceled", "是否确认取消？"), LanguageManager.GetLanguage("Common", "Message"),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
@@ -165,7 +165,7 @@ namespace Torvoza.Kingshop.RPromoEx
 
         private void ToolbarDelete_Click(object sender, ItemClickEventArgs e)
         {
-            if (XtraMessageBox.Show(LanguageManager.GetLanguage("", "PleaseConfirmIsPosted", "是否确认删除？"), LanguageManager.GetLanguage("Common", "Message"),
+            if (XtraMessageBox.Show(LanguageManager.GetLanguage("", "PleaseConfirmIsDeleted", "是否确认删除？"), LanguageManager.GetLanguage("Common", "Message"),
                MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
@@ -652,6 +652,7 @@ namespace Torvoza.Kingshop.RPromoEx
             // shows the changes because it is bound to the same table.
             FormGetOverlap fomOverlap = new FormGetOverlap(txtRPromoID.Text.Trim(), _DsMain.Tables["KS2_RPromoExOverlap"]);
             fomOverlap.ShowDialog();
+            fomOverlap.Dispose();
 
         }
     }

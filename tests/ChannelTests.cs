@@ -42,7 +42,7 @@ namespace Tests
                 ui.Press(ToolbarItems.Modify);
                 ui.Then(d => { shown = Ui.All(d).OfType<ButtonEdit>().First(b => b.Name == "bteKSCustomer").Text; Ui.Click(d, "取消(&C)"); });
                 Ui.Click(ui.Field<PromoCustomerCondition>("promoCustomerCondition1"), "新增(&A)");
-                Assert.Equal("S001','S003", shown);
+                Assert.Equal("S001,S003", shown);
                 Assert.Equal(2, Channels(ui).RowCount);
             }
         }

@@ -74,6 +74,19 @@ namespace Tests
                 Assert.Single(Stored(gifts, 2));
                 Assert.Equal(1, conditions.gvDetail.RowCount);
                 Assert.Equal("6901001000017", conditions.gvDetail.GetFocusedRowCellValue("Value"));
+
+                // A host that hands in no delete callback still gets the group removed.
+                using (Form host = new Form())
+                {
+                    PromoGoodsCondition alone = new PromoGoodsCondition();
+                    host.Controls.Add(alone);
+                    host.Show();
+                    alone.DataSource = conditions.DataSource.Copy();
+                    ui.Answer("是(&Y)");
+                    Bill.Click(alone, "barItemDelete");
+                    Assert.Equal(0, alone.gvDetail.RowCount);
+                    Assert.Empty(alone.DataSource.Rows);
+                }
             }
         }
 
