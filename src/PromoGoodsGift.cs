@@ -626,23 +626,23 @@ namespace Torvoza.Kingshop.RPromoEx
         private void btnUP_Click(object sender, EventArgs e)
         {
             int FocusedRowHandle = this.gvDetail.FocusedRowHandle;
-            int InerD = this.gvDetail.FocusedRowHandle - 1;
+            int ExchangeRowHandle = this.gvDetail.FocusedRowHandle - 1;
             if (FocusedRowHandle <= 0)
             {
                 return;
             }
-            this.SetRowCharge(FocusedRowHandle, InerD);
+            this.ExchangeRows(FocusedRowHandle, ExchangeRowHandle);
         }
 
         private void btnDown_Click(object sender, EventArgs e)
         {
             int FocusedRowHandle = this.gvDetail.FocusedRowHandle;
-            int InerD = this.gvDetail.FocusedRowHandle + 1;
+            int ExchangeRowHandle = this.gvDetail.FocusedRowHandle + 1;
             if (FocusedRowHandle >= this.gvDetail.RowCount - 1)
             {
                 return;
             }
-            this.SetRowCharge(FocusedRowHandle, InerD);
+            this.ExchangeRows(FocusedRowHandle, ExchangeRowHandle);
         }
 
         private void gvDetail_DoubleClick(object sender, EventArgs e)
@@ -768,7 +768,7 @@ namespace Torvoza.Kingshop.RPromoEx
         /// the focused row at priority 3 moves up past priority 2, its content's stored rows get 2
         /// and the other content's rows get 3.
         /// </summary>
-        private void SetRowCharge(int iFocused, int iCharge)
+        private void ExchangeRows(int iFocused, int iExchange)
         {
             if (this.gvDetail.DataSource == null)
             {
@@ -776,30 +776,30 @@ namespace Torvoza.Kingshop.RPromoEx
             }
             DataTable dt = this.dgDetail.DataSource as DataTable;
             DataRow drFocused = this.gvDetail.GetDataRow(iFocused);
-            int iFocusedGroupID = GenericObject.ConvertToInt(drFocused["ContentID"]);
+            int iFocusedContentID = GenericObject.ConvertToInt(drFocused["ContentID"]);
 
-            DataRow drCharge = this.gvDetail.GetDataRow(iCharge);
-            int iChargeGroupID = GenericObject.ConvertToInt(drCharge["ContentID"]);
+            DataRow drExchange = this.gvDetail.GetDataRow(iExchange);
+            int iExchangeContentID = GenericObject.ConvertToInt(drExchange["ContentID"]);
 
-            if (drFocused != null && drCharge != null)
+            if (drFocused != null && drExchange != null)
             {
-                DataRow dtInsert = dt.NewRow();
-                dtInsert.ItemArray = drFocused.ItemArray;
+                DataRow drCopy = dt.NewRow();
+                drCopy.ItemArray = drFocused.ItemArray;
 
                 int Priority = ConvertService.ConvertToInt(drFocused["Priority"]);
 
                 // The whole ItemArrays are exchanged through a detached copy, so at this point the
                 // priorities travel with the content.
-                drFocused.ItemArray = drCharge.ItemArray;
-                drCharge.ItemArray = dtInsert.ItemArray;
+                drFocused.ItemArray = drExchange.ItemArray;
+                drExchange.ItemArray = drCopy.ItemArray;
 
                 //赋值优先级
-                DataRow[] rows = _DataSource.Select("ContentID = " + iChargeGroupID.ToString() + " and GroupID=" + ConvertService.ConvertToInt(ConditionId).ToString());
+                DataRow[] rows = _DataSource.Select("ContentID = " + iExchangeContentID.ToString() + " and GroupID=" + ConvertService.ConvertToInt(ConditionId).ToString());
                 foreach (DataRow dr in rows)
                 {
-                    dr["Priority"] = drCharge["Priority"];
+                    dr["Priority"] = drExchange["Priority"];
                 } 
-                DataRow[] rowss = _DataSource.Select("ContentID = " + iFocusedGroupID.ToString()+ " and GroupID=" + ConvertService.ConvertToInt(ConditionId).ToString());
+                DataRow[] rowss = _DataSource.Select("ContentID = " + iFocusedContentID.ToString()+ " and GroupID=" + ConvertService.ConvertToInt(ConditionId).ToString());
                 foreach (DataRow dr in rowss)
                 {
                     dr["Priority"] = drFocused["Priority"];
@@ -808,14 +808,14 @@ namespace Torvoza.Kingshop.RPromoEx
 
                 // The display priorities are put back so the on-screen numbering stays in
                 // positional order after the swap.
-                drCharge["Priority"] = drFocused["Priority"];
+                drExchange["Priority"] = drFocused["Priority"];
                 drFocused["Priority"] = Priority;
             }
 
             // Re-sorts the backing table so the next ShowData reflects the swapped order.
             DataView dv = _DataSource.DefaultView;
             dv.Sort = "Priority";
-            DataTable NewTable = dv.ToTable(); ;
+            DataTable NewTable = dv.ToTable();
 
             _DataSource.Clear();
             _DataSource.Merge(NewTable);
