@@ -23,8 +23,8 @@ namespace Torvoza.Kingshop.RPromoEx
         /// <summary>
         /// Called with the focused group's GroupID as a string whenever a data row gains focus.
         /// </summary>
-        public delegate void GridViewFocuseRowCharge(string ConditionID);
-        public GridViewFocuseRowCharge rowCharge = null;
+        public delegate void GridViewFocusedRowChange(string ConditionID);
+        public GridViewFocusedRowChange rowChange = null;
 
         private DataTable _DataSource = null;
 
@@ -124,10 +124,10 @@ namespace Torvoza.Kingshop.RPromoEx
             // then not notified.
             if (this.gvDetail.FocusedRowHandle >= 0)
             {
-                if (this.rowCharge != null)
+                if (this.rowChange != null)
                 {
                     string conditionID = ConvertService.ConvertToString(this.gvDetail.GetFocusedRowCellValue("GroupID"));
-                    this.rowCharge(conditionID);
+                    this.rowChange(conditionID);
                 }
             }
             string fieldName = ConvertService.ConvertToString(this.gvDetail.GetFocusedRowCellValue("FieldName"));
@@ -269,7 +269,7 @@ namespace Torvoza.Kingshop.RPromoEx
 
             if (GenericObject.IsHasRow(dtSource))
             {
-                // Focusing the first row can raise FocusedRowChanged and thus rowCharge.
+                // Focusing the first row can raise FocusedRowChanged and thus rowChange.
                 this.gvDetail.FocusedRowHandle = 0;
             }
 
@@ -394,15 +394,15 @@ namespace Torvoza.Kingshop.RPromoEx
         private void btnBarCode_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.gvDetail.PostEditor();
-            SelectBarCode goodsDialog = new SelectBarCode();
-            goodsDialog.dtSel = null;
+            SelectBarCode barCodeDialog = new SelectBarCode();
+            barCodeDialog.dtSel = null;
             int groupID = GenericObject.ConvertToInt(this._DataSource.Compute("Max(GroupID)", "")) + 1;
-            if (goodsDialog.ShowDialog() == DialogResult.OK)
+            if (barCodeDialog.ShowDialog() == DialogResult.OK)
             {
                 DataSet selectData = new DataSet();
                 // A DataTable can belong to only one DataSet, so a copy of the dialog's table is
                 // added.
-                selectData.Tables.Add(goodsDialog.dtSel.Copy());
+                selectData.Tables.Add(barCodeDialog.dtSel.Copy());
                 this.GetData(selectData, groupID);
                 this.ShowData();
             }
@@ -419,12 +419,12 @@ namespace Torvoza.Kingshop.RPromoEx
             string fieldName = ConvertService.ConvertToString(this.gvDetail.GetFocusedRowCellValue("FieldName"));
             if (fieldName == "BarCode")
             {
-                SelectBarCode goodsDialog = new SelectBarCode();
-                goodsDialog.dtSel = this.ConvertDataset(groupID).Tables["BarCode"];
-                if (goodsDialog.ShowDialog() == DialogResult.OK)
+                SelectBarCode barCodeDialog = new SelectBarCode();
+                barCodeDialog.dtSel = this.ConvertDataset(groupID).Tables["BarCode"];
+                if (barCodeDialog.ShowDialog() == DialogResult.OK)
                 {
                     DataSet selectData = new DataSet();
-                    selectData.Tables.Add(goodsDialog.dtSel.Copy());
+                    selectData.Tables.Add(barCodeDialog.dtSel.Copy());
                     this.GetData(selectData, groupID);
                     this.ShowData();
 
@@ -501,10 +501,10 @@ namespace Torvoza.Kingshop.RPromoEx
             // FocusedRowChanged.
             if (this.gvDetail.FocusedRowHandle >= 0)
             {
-                if (this.rowCharge != null)
+                if (this.rowChange != null)
                 {
                     string conditionID = ConvertService.ConvertToString(this.gvDetail.GetFocusedRowCellValue("GroupID"));
-                    this.rowCharge(conditionID);
+                    this.rowChange(conditionID);
                 }
             }
         }
@@ -658,13 +658,13 @@ namespace Torvoza.Kingshop.RPromoEx
             if (e.Column.FieldName == "ValueA" || e.Column.FieldName == "IsExclude")
             {
                 DataRow row = this.gvDetail.GetDataRow(e.RowHandle);
-                int value = ConvertService.ConvertToInt(row["GroupID"]);
+                int groupID = ConvertService.ConvertToInt(row["GroupID"]);
 
                 if (this._DataSource != null)
                 {
                     // The grid shows one merged row per group, but _DataSource holds one row per
                     // value, so the edit is copied to every row of the group.
-                    DataRow[] drs = this._DataSource.Select("GroupID=" + value);
+                    DataRow[] drs = this._DataSource.Select("GroupID=" + groupID);
                     foreach (DataRow dr in drs)
                     {
                         dr[e.Column.FieldName] = e.Value;

@@ -70,9 +70,9 @@ namespace Torvoza.Kingshop.RPromoEx
         /// <summary>
         /// An empty condition id leaves the grid showing the previous condition's data.
         /// </summary>
-        public void ConditionFocusedRowsCharge(string rowHand)
+        public void ConditionFocusedRowChange(string conditionID)
         {
-            ConditionId = rowHand;
+            ConditionId = conditionID;
             if (string.IsNullOrEmpty(ConditionId))
             {
                 return;

@@ -42,7 +42,7 @@ namespace Torvoza.Kingshop.RPromoEx
             {                
                 // The gift control is wired to the condition control's focus and delete events so
                 // that its rows follow the selected condition.
-                promoGoodsCondition1.rowCharge = new PromoGoodsCondition.GridViewFocuseRowCharge(promoGoodsGift1.ConditionFocusedRowsCharge);
+                promoGoodsCondition1.rowChange = new PromoGoodsCondition.GridViewFocusedRowChange(promoGoodsGift1.ConditionFocusedRowChange);
                 promoGoodsCondition1.rowDelete = new PromoGoodsCondition.GridViewDeleteRow(promoGoodsGift1.ConditionDeleteRow);
 
                 devGridView1.FocusedRowChanged += new FocusedRowChangedEventHandler(devGridView1_FocusedRowChanged);
