@@ -88,7 +88,7 @@ namespace Torvoza.Kingshop.RPromoEx
         /// <summary>
         /// Exposed as 1 or 0 for storage. On set, the value is read as a boolean.
         /// </summary>
-        public int cLoopCalculation
+        public int LoopCalculation
         {
             get
             {
@@ -731,22 +731,22 @@ namespace Torvoza.Kingshop.RPromoEx
                 _DataSource.Rows.Remove(dr);
             }
 
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId,ContentID, "Brand", "Brand", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Range", "Range", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Category", "Category", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Pattern", "Pattern", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Item", "Item", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Authorisation", "Authorisation", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Material", "Material", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Season", "Season", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Year", "Year", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Sex", "Sex", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Unit", "Unit", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Supply_No", "Supplier", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "NewOld", "NewOld", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Goods_No", "Goods", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "Property", "Property", Priority);
-            Utility.AddConditionRecord2(_DataSource, selectData, ConditionId, ContentID, "BarCode", "BarCode", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId,ContentID, "Brand", "Brand", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Range", "Range", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Category", "Category", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Pattern", "Pattern", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Item", "Item", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Authorisation", "Authorisation", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Material", "Material", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Season", "Season", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Year", "Year", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Sex", "Sex", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Unit", "Unit", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Supply_No", "Supplier", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "NewOld", "NewOld", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Goods_No", "Goods", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "Property", "Property", Priority);
+            Utility.AddContentRecord(_DataSource, selectData, ConditionId, ContentID, "BarCode", "BarCode", Priority);
 
         }
 

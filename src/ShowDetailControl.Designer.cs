@@ -32,7 +32,7 @@ namespace Torvoza.Kingshop.RPromoEx
             this.labelRegent4 = new Regent.Windows.LabelRegent();
             this.lblModifyDate = new Regent.Windows.LabelRegent();
             this.labelRegent5 = new Regent.Windows.LabelRegent();
-            this.lplPostUser = new Regent.Windows.LabelRegent();
+            this.lblPostUser = new Regent.Windows.LabelRegent();
             this.labelRegent6 = new Regent.Windows.LabelRegent();
             this.lblPostedDate = new Regent.Windows.LabelRegent();
             this.SuspendLayout();
@@ -109,13 +109,13 @@ namespace Torvoza.Kingshop.RPromoEx
             this.labelRegent5.TabIndex = 8;
             this.labelRegent5.Text = "审核人:";
             // 
-            // lplPostUser
+            // lblPostUser
             // 
-            this.lplPostUser.AutoSize = true;
-            this.lplPostUser.Location = new System.Drawing.Point(776, 3);
-            this.lplPostUser.Name = "lplPostUser";
-            this.lplPostUser.TabIndex = 9;
-            this.lplPostUser.Text = "";
+            this.lblPostUser.AutoSize = true;
+            this.lblPostUser.Location = new System.Drawing.Point(776, 3);
+            this.lblPostUser.Name = "lblPostUser";
+            this.lblPostUser.TabIndex = 9;
+            this.lblPostUser.Text = "";
             // 
             // labelRegent6
             // 
@@ -146,7 +146,7 @@ namespace Torvoza.Kingshop.RPromoEx
             this.Controls.Add(this.labelRegent4);
             this.Controls.Add(this.lblModifyDate);
             this.Controls.Add(this.labelRegent5);
-            this.Controls.Add(this.lplPostUser);
+            this.Controls.Add(this.lblPostUser);
             this.Controls.Add(this.labelRegent6);
             this.Controls.Add(this.lblPostedDate);
             this.Name = "ShowDetailControl";
@@ -166,7 +166,7 @@ namespace Torvoza.Kingshop.RPromoEx
         private Regent.Windows.LabelRegent labelRegent4;
         public Regent.Windows.LabelRegent lblModifyDate;
         private Regent.Windows.LabelRegent labelRegent5;
-        public Regent.Windows.LabelRegent lplPostUser;
+        public Regent.Windows.LabelRegent lblPostUser;
         private Regent.Windows.LabelRegent labelRegent6;
         public Regent.Windows.LabelRegent lblPostedDate;
     }

@@ -15,9 +15,9 @@ namespace Torvoza.Kingshop.RPromoEx
         /// <summary>
         /// Clears the six values.
         /// </summary>
-        public void Rest()
+        public void Reset()
         {
-            foreach (Label label in new[] { lblOperator, lblInput_Date, lblModifyOperator, lblModifyDate, lplPostUser, lblPostedDate })
+            foreach (Label label in new[] { lblOperator, lblInput_Date, lblModifyOperator, lblModifyDate, lblPostUser, lblPostedDate })
             {
                 label.Text = "";
             }

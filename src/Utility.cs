@@ -102,7 +102,7 @@ namespace Torvoza.Kingshop.RPromoEx
         /// A gift row in target for each row of the selection's tableName table, under that condition,
         /// content and priority.
         /// </summary>
-        public static void AddConditionRecord2(DataTable target, DataSet selection, string conditionId, int contentID, string fieldName, string tableName, int priority)
+        public static void AddContentRecord(DataTable target, DataSet selection, string conditionId, int contentID, string fieldName, string tableName, int priority)
         {
             if (selection == null || !selection.Tables.Contains(tableName))
             {

@@ -319,7 +319,7 @@ namespace Torvoza.Kingshop.RPromoEx
             // 
             // promoGoodsGift1
             // 
-            this.promoGoodsGift1.cLoopCalculation = 0;
+            this.promoGoodsGift1.LoopCalculation = 0;
             this.promoGoodsGift1.DataSource = null;
             this.promoGoodsGift1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.promoGoodsGift1.GiftType = 0;

@@ -78,7 +78,7 @@ namespace Torvoza.Kingshop.RPromoEx
         private void devGridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             ShowData("");
-            SetCanelStatus();
+            SetCancelStatus();
 
         }
         /// <summary>
@@ -86,7 +86,7 @@ namespace Torvoza.Kingshop.RPromoEx
         /// cancelled. It is turned off first so that an empty or unapproved bill leaves it
         /// disabled.
         /// </summary>
-        private void SetCanelStatus()
+        private void SetCancelStatus()
         {
             _BarManager.GetBarItem(ToolbarItems.Disabled).Enabled = false;
             if (_DsMain != null && _DsMain.Tables[MAINTABLE].Rows.Count > 0)
@@ -150,7 +150,7 @@ namespace Torvoza.Kingshop.RPromoEx
             }
         }
 
-        private void ToolbarOther1_Click(object sender, ItemClickEventArgs e)
+        private void ToolbarDisabled_Click(object sender, ItemClickEventArgs e)
         {
             if (XtraMessageBox.Show(LanguageManager.GetLanguage("", "PleaseConfirmIsCanceled", "是否确认取消？"), LanguageManager.GetLanguage("Common", "Message"),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
@@ -210,7 +210,7 @@ namespace Torvoza.Kingshop.RPromoEx
             promoCustomerCondition1.Reset();
             promoGoodsCondition1.Reset();
             promoGoodsGift1.Reset();
-            showDetailControl1.Rest();
+            showDetailControl1.Reset();
 
 
             this.txtIsPostedTag.Text = "未审核";
@@ -355,9 +355,8 @@ namespace Torvoza.Kingshop.RPromoEx
             _BarManager.InsertToolBarItem(ToolbarItems.Post, ToolbarItems.Disabled);
             
             _BarManager.GetBarItem(ToolbarItems.Disabled).Caption = "取消";
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(frmRPromoEx));
             _BarManager.GetBarItem(ToolbarItems.Disabled).Glyph=imageList1.Images["Charge"];
-            _BarManager.GetBarItem(ToolbarItems.Disabled).ItemClick += new ItemClickEventHandler(ToolbarOther1_Click);
+            _BarManager.GetBarItem(ToolbarItems.Disabled).ItemClick += new ItemClickEventHandler(ToolbarDisabled_Click);
             // Access rights are applied before the click handlers are attached and before Disabled
             // is forced off; the later line overrides whatever rights set for that item.
             Torvoza.Eip.AccessRightManager.SetAccessRight(_BarManager, this.ModuleID);
@@ -426,7 +425,7 @@ namespace Torvoza.Kingshop.RPromoEx
             this.promoCustomerCondition1.SetControlStatus(edit);
             this.promoGoodsCondition1.SetControlStatus(edit);
             this.promoGoodsGift1.SetControlStatus(edit);
-            SetCanelStatus();
+            SetCancelStatus();
         }
 
         /// <summary>
@@ -510,7 +509,7 @@ namespace Torvoza.Kingshop.RPromoEx
             // The freshly loaded rows are marked unchanged, so a later RejectChanges in
             // ToolbarCancel_Click rolls back only the user's edits.
             _DsMain.AcceptChanges();
-            SetCanelStatus();
+            SetCancelStatus();
           
         }
 
@@ -543,11 +542,11 @@ namespace Torvoza.Kingshop.RPromoEx
             bool blnPosted = false;
             bool blnCancel = false;
             string strOperator = "";
-            string Input_DateDate = "";
+            string strInput_Date = "";
             string strModifyOperator = "";
-            string ModifyDateDate = "";
+            string strModifyDate = "";
             string strPostUser = "";
-            string PostedDateDate= "";
+            string strPostedDate= "";
             int n = 0;
             if (_DsMain.Tables[MAINTABLE].Rows.Count > 0)
             {
@@ -561,13 +560,13 @@ namespace Torvoza.Kingshop.RPromoEx
                     blnCancel = true;
                 }
                 strOperator = dr["Operator"].ConvertToString() + "/" + dr["OperatorName"].ConvertToString();
-                Input_DateDate = dr["Input_Date"].ConvertToDateTime().ToShortDateString();
+                strInput_Date = dr["Input_Date"].ConvertToDateTime().ToShortDateString();
                 strModifyOperator = dr["ModifyOperator"].ConvertToString() + "/" + dr["ModifyOperatorName"].ConvertToString();
                 // Null modify and approve dates show as empty rather than as a converted default
                 // date.
-                ModifyDateDate = dr["ModifyDate"] == DBNull.Value ? "" : dr["ModifyDate"].ConvertToDateTime().ToShortDateString();
+                strModifyDate = dr["ModifyDate"] == DBNull.Value ? "" : dr["ModifyDate"].ConvertToDateTime().ToShortDateString();
                 strPostUser = dr["PostUser"].ConvertToString() + "/" + dr["PostUserName"].ConvertToString();
-                PostedDateDate = dr["PostedDate"] == DBNull.Value ? "" : dr["PostedDate"].ConvertToDateTime().ToShortDateString();
+                strPostedDate = dr["PostedDate"] == DBNull.Value ? "" : dr["PostedDate"].ConvertToDateTime().ToShortDateString();
             }
         
 
@@ -596,11 +595,11 @@ namespace Torvoza.Kingshop.RPromoEx
                 this.txtIsCancelTag.Properties.Appearance.BorderColor = Color.Red;
             }
             this.showDetailControl1.lblOperator.Text = strOperator;
-            this.showDetailControl1.lblInput_Date.Text = Input_DateDate;
+            this.showDetailControl1.lblInput_Date.Text = strInput_Date;
             this.showDetailControl1.lblModifyOperator.Text = strModifyOperator;
-            this.showDetailControl1.lblModifyDate.Text = ModifyDateDate;
-            this.showDetailControl1.lplPostUser.Text = strPostUser;
-            this.showDetailControl1.lblPostedDate.Text = PostedDateDate;
+            this.showDetailControl1.lblModifyDate.Text = strModifyDate;
+            this.showDetailControl1.lblPostUser.Text = strPostUser;
+            this.showDetailControl1.lblPostedDate.Text = strPostedDate;
             // Option values are read by name from the Prop table. A missing option goes through
             // the Convert helpers, which supply their own default.
             chkOverlayAll.Checked = Utility.GetPromoOption(_DsMain.Tables["KS2_RPromoExProp"], "OverlapAll").ConvertToBool();
@@ -613,7 +612,7 @@ namespace Torvoza.Kingshop.RPromoEx
             promoGoodsCondition1.DataSource = _DsMain.Tables["KS2_RPromoExCondition"];
             promoGoodsCondition1.PromoType = Utility.GetPromoOption(_DsMain.Tables["KS2_RPromoExProp"], "PromoType").ConvertToInt();
             promoGoodsGift1.DataSource = _DsMain.Tables["KS2_RPromoExContent"];
-            promoGoodsGift1.cLoopCalculation = Utility.GetPromoOption(_DsMain.Tables["KS2_RPromoExProp"], "LoopCalculate").ConvertToInt();
+            promoGoodsGift1.LoopCalculation = Utility.GetPromoOption(_DsMain.Tables["KS2_RPromoExProp"], "LoopCalculate").ConvertToInt();
             promoGoodsGift1.GiftType = Utility.GetPromoOption(_DsMain.Tables["KS2_RPromoExProp"], "GivenType").ConvertToInt();
             
             dgRepeat.DataSource = _DsMain.Tables["KS2_RPromoExOverlap"];
@@ -625,7 +624,7 @@ namespace Torvoza.Kingshop.RPromoEx
             dtOptions.Rows.Clear();
 
             Setoptions(dtOptions, new string[] {  "OverlapAll", "PromoType", "LoopCalculate", "GivenType" },
-                new object[] { chkOverlayAll.Checked ? 1 : 0, promoGoodsCondition1.PromoType, promoGoodsGift1.cLoopCalculation, promoGoodsGift1.GiftType });
+                new object[] { chkOverlayAll.Checked ? 1 : 0, promoGoodsCondition1.PromoType, promoGoodsGift1.LoopCalculation, promoGoodsGift1.GiftType });
         
 
 
@@ -650,9 +649,9 @@ namespace Torvoza.Kingshop.RPromoEx
         {
             // The dialog gets the overlap table itself and edits it in place; the repeat grid
             // shows the changes because it is bound to the same table.
-            FormGetOverlap fomOverlap = new FormGetOverlap(txtRPromoID.Text.Trim(), _DsMain.Tables["KS2_RPromoExOverlap"]);
-            fomOverlap.ShowDialog();
-            fomOverlap.Dispose();
+            FormGetOverlap frmOverlap = new FormGetOverlap(txtRPromoID.Text.Trim(), _DsMain.Tables["KS2_RPromoExOverlap"]);
+            frmOverlap.ShowDialog();
+            frmOverlap.Dispose();
 
         }
     }

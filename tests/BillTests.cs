@@ -147,7 +147,7 @@ namespace Tests
                 Assert.False(ui.Item(ToolbarItems.Disabled).Enabled);
                 ui.Answer("是(&Y)").Press(ToolbarItems.Post);
                 Assert.Equal("审核", Text(ui, "txtIsPostedTag"));
-                Assert.Equal("admin/管理员", ui.Field<ShowDetailControl>("showDetailControl1").lplPostUser.Text);
+                Assert.Equal("admin/管理员", ui.Field<ShowDetailControl>("showDetailControl1").lblPostUser.Text);
                 Assert.True(ui.Item(ToolbarItems.Disabled).Enabled);
                 Assert.Equal("生效中", Bill.Find(ui).GetRowCellValue(0, "exeStatus"));
 
@@ -170,7 +170,7 @@ namespace Tests
                 Bill.AddPlatforms(ui, "1");
                 Bill.AddCondition(ui, 100);
                 PromoGoodsGift gifts = Bill.AddGift(ui, "6901003000015", 1, 1);
-                gifts.cLoopCalculation = 1;
+                gifts.LoopCalculation = 1;
                 gifts.GiftType = 1;
                 ui.Press(ToolbarItems.Save);
             }
@@ -185,7 +185,7 @@ namespace Tests
                 Assert.Equal("金额", conditions.gvDetail.Columns["ValueA"].Caption);
                 Assert.Equal(100m, conditions.gvDetail.GetRowCellValue(0, "ValueA"));
                 PromoGoodsGift gifts = ui.Field<PromoGoodsGift>("promoGoodsGift1");
-                Assert.Equal(1, gifts.cLoopCalculation);
+                Assert.Equal(1, gifts.LoopCalculation);
                 Assert.Equal(1, gifts.GiftType);
                 Assert.Equal(true, ui.Field<GridView>("devGridView1").GetRowCellValue(0, "ISOverlap"));
             }
